@@ -1,0 +1,26 @@
+using UnityEngine;
+
+public class camTRigger : MonoBehaviour {
+	
+	public GameObject cam;
+	public GameObject frame;
+	
+	void  Start (){
+}
+	
+	void  Update (){
+	var a = true;
+	// frame mirrors whether cam is active, every frame.
+	if(cam.active == a)
+	frame.active = true;
+	else
+	frame.active = false;
+}
+	
+	void OnTriggerEnter (Collider other){
+	
+	// Any collider entering turns cam on.
+	cam.active = true;
+	
+}
+}
