@@ -263,8 +263,9 @@ public class pinClearC : MonoBehaviour
             }
             scoreBoard.SetActive(false);
 
-            // The game ends after 20 throws when neither throw in the final frame scored 10.
-            if (scoreNum[18] != 10 && scoreNum[19] != 10 && ballCall == 20)
+            // Without a strike in the final frame, the game ends after its second throw, or after one
+            // bonus throw for a spare.
+            if (scoreNum[18] != 10 && ballCall >= (scoreNum[18] + scoreNum[19] == 10 ? 21 : 20))
             {
                 habis = true;
                 GameOverPanel.SetActive(true);
@@ -342,13 +343,13 @@ public class pinClearC : MonoBehaviour
     public void frame1()
     {
         // Strike bonus: the frame adds the next frame's two slots, and if that frame is also a
-        // strike, the following two slots as well.
+        // strike, the first slot of the frame after it as well.
         if(scoreNum[0] == 10)
             {
                 if(scoreNum[2] != 10)
                     totalScore[0] = scoreNum[0] + scoreNum[1] + scoreNum[2] + scoreNum[3];
                 else if(scoreNum[2] == 10)
-                    totalScore[0] = scoreNum[0] + scoreNum[1] + scoreNum[2] + scoreNum[3] + scoreNum[4] + scoreNum[5];
+                    totalScore[0] = scoreNum[0] + scoreNum[1] + scoreNum[2] + scoreNum[3] + scoreNum[4];
             }
             else if(scoreNum[1] == numOfPin[1])
                 totalScore[0] = scoreNum[0] + scoreNum[1] + scoreNum[2];
@@ -366,7 +367,7 @@ public class pinClearC : MonoBehaviour
                 if(scoreNum[4] != 10)
                     totalScore[1] = scoreNum[2] + scoreNum[3] + scoreNum[4] + scoreNum[5];
                 else if(scoreNum[4] == 10)
-                    totalScore[1] = scoreNum[2] + scoreNum[3] + scoreNum[4] + scoreNum[5] + scoreNum[6] + scoreNum[7];
+                    totalScore[1] = scoreNum[2] + scoreNum[3] + scoreNum[4] + scoreNum[5] + scoreNum[6];
             }
             else if(scoreNum[3] == numOfPin[3])
                 totalScore[1] = scoreNum[2] + scoreNum[3] + scoreNum[4];
@@ -385,7 +386,7 @@ public class pinClearC : MonoBehaviour
                 if(scoreNum[6] != 10)
                     totalScore[2] = scoreNum[4] + scoreNum[5] + scoreNum[6] + scoreNum[7];
                 else if(scoreNum[6] == 10)
-                    totalScore[2] = scoreNum[4] + scoreNum[5] + scoreNum[6] + scoreNum[7] + scoreNum[8] + scoreNum[9];
+                    totalScore[2] = scoreNum[4] + scoreNum[5] + scoreNum[6] + scoreNum[7] + scoreNum[8];
             }
             else if(scoreNum[5] == numOfPin[5])
                 totalScore[2] = scoreNum[4] + scoreNum[5] + scoreNum[6];
@@ -403,7 +404,7 @@ public class pinClearC : MonoBehaviour
                 if(scoreNum[8] != 10)
                     totalScore[3] = scoreNum[6] + scoreNum[7] + scoreNum[8] + scoreNum[9];
                 else if(scoreNum[8] == 10)
-                    totalScore[3] = scoreNum[6] + scoreNum[7] + scoreNum[8] + scoreNum[9] + scoreNum[10] + scoreNum[11];
+                    totalScore[3] = scoreNum[6] + scoreNum[7] + scoreNum[8] + scoreNum[9] + scoreNum[10];
             }
             else if(scoreNum[7] == numOfPin[7])
                 totalScore[3] = scoreNum[6] + scoreNum[7] + scoreNum[8];
@@ -421,7 +422,7 @@ public class pinClearC : MonoBehaviour
                 if(scoreNum[10] != 10)
                     totalScore[4] = scoreNum[8] + scoreNum[9] + scoreNum[10] + scoreNum[11];
                 else if(scoreNum[10] == 10)
-                    totalScore[4] = scoreNum[8] + scoreNum[9] + scoreNum[10] + scoreNum[11] + scoreNum[12] + scoreNum[13];
+                    totalScore[4] = scoreNum[8] + scoreNum[9] + scoreNum[10] + scoreNum[11] + scoreNum[12];
             }
             else if(scoreNum[9] == numOfPin[9])
                 totalScore[4] = scoreNum[8] + scoreNum[9] + scoreNum[10];
@@ -439,7 +440,7 @@ public class pinClearC : MonoBehaviour
                 if(scoreNum[12] != 10)
                     totalScore[5] = scoreNum[10] + scoreNum[11] + scoreNum[12] + scoreNum[13];
                 else if(scoreNum[12] == 10)
-                    totalScore[5] = scoreNum[10] + scoreNum[11] + scoreNum[12] + scoreNum[13] + scoreNum[14] + scoreNum[15];
+                    totalScore[5] = scoreNum[10] + scoreNum[11] + scoreNum[12] + scoreNum[13] + scoreNum[14];
             }
             else if(scoreNum[11] == numOfPin[11])
                 totalScore[5] = scoreNum[10] + scoreNum[11] + scoreNum[12];
@@ -457,7 +458,7 @@ public class pinClearC : MonoBehaviour
                 if(scoreNum[14] != 10)
                     totalScore[6] = scoreNum[12] + scoreNum[13] + scoreNum[14] + scoreNum[15];
                 else if(scoreNum[14] == 10)
-                    totalScore[6] = scoreNum[12] + scoreNum[13] + scoreNum[14] + scoreNum[15] + scoreNum[16] + scoreNum[17];
+                    totalScore[6] = scoreNum[12] + scoreNum[13] + scoreNum[14] + scoreNum[15] + scoreNum[16];
             }
             else if(scoreNum[13] == numOfPin[13])
                 totalScore[6] = scoreNum[12] + scoreNum[13] + scoreNum[14];
@@ -475,7 +476,7 @@ public class pinClearC : MonoBehaviour
                 if(scoreNum[16] != 10)
                     totalScore[7] = scoreNum[14] + scoreNum[15] + scoreNum[16] + scoreNum[17];
                 else if(scoreNum[16] == 10)
-                    totalScore[7] = scoreNum[14] + scoreNum[15] + scoreNum[16] + scoreNum[17] + scoreNum[18] + scoreNum[19];
+                    totalScore[7] = scoreNum[14] + scoreNum[15] + scoreNum[16] + scoreNum[17] + scoreNum[18];
             }
             else if(scoreNum[15] == numOfPin[15])
                 totalScore[7] = scoreNum[14] + scoreNum[15] + scoreNum[16];
