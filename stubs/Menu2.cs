@@ -1,0 +1,6 @@
+using UnityEngine;
+
+// Stand-in for the ad screen that menuScript adds on every other menu load; ads are not rebuilt.
+public class Menu2 : MonoBehaviour
+{
+}
