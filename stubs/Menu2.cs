@@ -1,6 +1,6 @@
+// Stand-in for the ad screen that menuScript adds on every other menu load; ads are not rebuilt.
 using UnityEngine;
 
-// Stand-in for the ad screen that menuScript adds on every other menu load; ads are not rebuilt.
 public class Menu2 : MonoBehaviour
 {
 }

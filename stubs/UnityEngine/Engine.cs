@@ -54,7 +54,8 @@ namespace UnityEngine
 				if (m == null)
 					continue;
 				count++;
-				Invoke(s, m, args.Concat(new object[m.GetParameters().Length]).Take(m.GetParameters().Length).ToArray());
+				var n = m.GetParameters().Length;
+				Invoke(s, m, args.Concat(new object[n]).Take(n).ToArray());
 			}
 			return count;
 		}
