@@ -131,6 +131,7 @@ public static class Host
 	{
 		var ball = GameObject.FindGameObjectWithTag("Player") ?? throw new ArgumentException("no ball is out");
 		var setter = Get("pinsetter");
+		var pinsetter = setter.GetComponent<pinClearC>();
 		var wall = Get("backWall");
 		var board = Get("SCORE");
 		Hit(ball, "OnCollisionEnter", Get("floor"));
@@ -144,7 +145,7 @@ public static class Host
 		for (var i = 0; i < 3600 && !GameObject.FindGameObjectWithTag("Player"); i++)
 		{
 			Step();
-			if (setter.GetComponent<pinClearC>().BlockerStage == 2 && board.activeSelf)
+			if (pinsetter.BlockerStage == 2 && board.activeSelf)
 				foreach (var pin in GameObject.FindGameObjectsWithTag("pin"))
 					Hit(wall, "OnCollisionEnter", pin);
 		}
