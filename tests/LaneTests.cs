@@ -30,6 +30,8 @@ public class LaneTests
 		Do("load bowl", "touch left Moved", "touch left Moved", "touch right Moved");
 		var ball = Ball;
 		Assert.Equal(0.1, ball.transform.position.x, 3);
+		Do("touch left Ended");
+		Assert.True(ball.rigidbody.isKinematic);
 		Do("tilt 0.5 0.5 -0.5", "touch thumb Moved");
 		Assert.Equal(22.5, ball.transform.localEulerAngles.y, 2);
 		Assert.False(Get<GUITexture>("thumb").enabled);
@@ -76,6 +78,7 @@ public class LaneTests
 		Do("touch left Moved", "tilt 0.5 0.5 -0.5", "touch thumb Moved", "touch thumb Ended", "hit ball(Clone) OnCollisionEnter floor");
 		var ball = Ball;
 		Assert.True(ball.GetComponent<rolling>().roll);
+		Near(new Vector3(0, 0, -1), ball.transform.rotation * new Vector3(0, 0, 1));
 		Assert.Equal("b", PlayerPrefs.GetString("baling"));
 		Assert.True(ball.audio.isPlaying);
 		Assert.Equal("hit", ball.audio.clip.name);

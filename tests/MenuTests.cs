@@ -152,6 +152,7 @@ public class MenuTests
 		PlayerPrefs.SetInt("button", 0);
 		Do("wait 0.5");
 		Near(Vector3.zero, At("slideButton0"));
+		Near(new Vector3(0, 40, 0), At("slideButton4"));
 		Assert.True(Quits("press Main Camera keluar"));
 	}
 

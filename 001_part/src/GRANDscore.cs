@@ -9,10 +9,11 @@ public class GRANDscore : MonoBehaviour {
 }
 	
 	void  Update (){
-	if(object.Equals(Application.loadedLevel, "bowlC"))
+	if(Application.loadedLevelName == "bowlC")
 	{
 	collect[0].text = (PlayerPrefs.GetInt("finalScore") / 5).ToString();
 	PlayerPrefs.SetInt("gold", (PlayerPrefs.GetInt("gold") + PlayerPrefs.GetInt("finalScore") / 5));
+	enabled = false;
 }
 	else
 	collect[0].text = (PlayerPrefs.GetInt("finalScore") / 2).ToString();

@@ -139,7 +139,7 @@ hookRot.sidewaysFriction = f;
 	
 	}
          
-        else if( touch.phase == TouchPhase.Ended && this.thumb != null) 
+        else if( touch.phase == TouchPhase.Ended && this.thumb.HitTest((Vector3)touch.position)) 
            {
                // Release hands the ball to physics and pushes it toward the target, scaled by
                // depan.

@@ -35,12 +35,12 @@ public class guiAnime : MonoBehaviour {
 			button[4].transform.position = Vector3.MoveTowards(button[4].transform.position, button1[3].transform.position, 4);
 		}
 		else {
-			// Any value other than 1 or 2 slides buttons 0 to 3 back home; button[4] is never
-			// returned.
+			// Any value other than 1 or 2 slides all five buttons back home.
 			button[0].transform.position = Vector3.MoveTowards(button[0].transform.position, firstPos[0], 4);
 			button[1].transform.position = Vector3.MoveTowards(button[1].transform.position, firstPos[1], 4);
 			button[2].transform.position = Vector3.MoveTowards(button[2].transform.position, firstPos[2], 4);
 			button[3].transform.position = Vector3.MoveTowards(button[3].transform.position, firstPos[3], 4);
+			button[4].transform.position = Vector3.MoveTowards(button[4].transform.position, firstPos[4], 4);
 		}
 	}
 }

@@ -60,8 +60,8 @@ public class rolling : MonoBehaviour
         {
             roll = true;
 			Quaternion surfaceRotation = surface.rotation;
-			// This writes the quaternion's y component directly, not an angle in degrees.
-			surfaceRotation.y = 180;
+			// Turns the surface to 180 degrees about y, keeping its x and z angles.
+			surfaceRotation = Quaternion.Euler(surfaceRotation.eulerAngles.x, 180, surfaceRotation.eulerAngles.z);
 			surface.rotation = surfaceRotation;
             PlayerPrefs.SetString("baling", "b");
             gameObject.audio.clip = hitS;
