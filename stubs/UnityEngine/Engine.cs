@@ -246,7 +246,6 @@ namespace UnityEngine
 	{
 		internal static string pending;
 		public static string loadedLevelName { get; internal set; } = "";
-		public static int loadedLevel { get { return 0; } }
 		public static event Action quitting;
 
 		// The scene's objects go at the end of the frame.
