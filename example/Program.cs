@@ -171,11 +171,11 @@ public static class Host
 			+ " material=" + (g.renderer ? Text(g.renderer.material) : "-") + " velocity=" + (g.rigidbody ? g.rigidbody.velocity.ToString() : "-"));
 		// The engine's own components: enabled where they have it, then the fields and properties of their own type; a
 		// Transform-typed property is passed over, as its getter may add one (Image.rectTransform).
+		var own = BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly;
 		foreach (var c in g.GetComponents<Component>().Where(c => !(c is MonoBehaviour || c is Transform)))
 		{
 			var type = c.GetType();
 			var enabled = type.GetField("enabled");
-			var own = BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly;
 			var shown = type.GetFields(own).Where(f => f.Name != "enabled").Select(f => " " + f.Name + "=" + Text(f.GetValue(c)))
 				.Concat(type.GetProperties(own).Where(p => !typeof(Transform).IsAssignableFrom(p.PropertyType)).Select(p => " " + p.Name + "=" + Text(p.GetValue(c))));
 			Out.WriteLine("  " + type.Name + (enabled != null ? " enabled=" + enabled.GetValue(c) : "") + string.Concat(shown));
@@ -183,7 +183,7 @@ public static class Host
 		foreach (var s in g.GetComponents<MonoBehaviour>())
 		{
 			Out.WriteLine("  " + s.GetType().Name + " enabled=" + s.enabled);
-			foreach (var f in s.GetType().GetFields(BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly))
+			foreach (var f in s.GetType().GetFields(own))
 				Out.WriteLine("    " + f.Name + " = " + Text(f.GetValue(s)));
 		}
 	}
