@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using Boo.Lang;
 
 /// <summary>
 /// The methods are virtual so a subclass can override them.
@@ -8,19 +7,11 @@ using Boo.Lang;
 [Serializable]
 public class buyBall : MonoBehaviour
 {
-	public buyBall()
-	{
-	}
-
 	public virtual void Start()
 	{
 	}
 
 	public virtual void Update()
-	{
-	}
-
-	public virtual void Main()
 	{
 	}
 }

@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using Boo.Lang;
 
 [Serializable]
 public class core1 : MonoBehaviour
@@ -10,10 +9,6 @@ public class core1 : MonoBehaviour
 	public Vector3 first;
 	public GameObject CannotBuyPanel;
 	public GameObject buy;
-
-	public core1()
-	{
-	}
 
 	public void Start()
 	{
@@ -74,9 +69,5 @@ public class core1 : MonoBehaviour
 		PlayerPrefs.SetInt("rpm", 150);
 		PlayerPrefs.SetString("level", "beginner");
         PlayerPrefs.SetInt("price", 1000);
-	}
-
-	public void Main()
-	{
 	}
 }

@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using Boo.Lang;
 
 [Serializable]
 public class core2 : MonoBehaviour
@@ -10,10 +9,6 @@ public class core2 : MonoBehaviour
 	public Vector3 first;
 	public GameObject CannotBuyPanel;
 	public GameObject buy;
-
-	public core2()
-	{
-	}
 
 	public void Start()
 	{
@@ -76,9 +71,5 @@ public class core2 : MonoBehaviour
 		PlayerPrefs.SetInt("rpm", 170);
 		PlayerPrefs.SetString("level", "beginner");
         PlayerPrefs.SetInt("price", 1589);
-	}
-
-	public void Main()
-	{
 	}
 }

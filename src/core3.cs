@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using Boo.Lang;
 
 [Serializable]
 public class core3 : MonoBehaviour
@@ -10,10 +9,6 @@ public class core3 : MonoBehaviour
 	public Vector3 first;
 	public GameObject CannotBuyPanel;
 	public GameObject buy;
-
-	public core3()
-	{
-	}
 
 	public void Start()
 	{
@@ -74,9 +69,5 @@ public class core3 : MonoBehaviour
 		PlayerPrefs.SetInt("rpm", 189);
 		PlayerPrefs.SetString("level", "beginner");
         PlayerPrefs.SetInt("price", 4799);
-	}
-
-	public void Main()
-	{
 	}
 }

@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using Boo.Lang;
 
 /// <summary>
 /// Sizes this object's GUITexture to a tenth of the screen in each direction, e.g. 1920x1080 gives
@@ -9,10 +8,6 @@ using Boo.Lang;
 [Serializable]
 public class guiTextScale2 : MonoBehaviour
 {
-	public guiTextScale2()
-	{
-	}
-
 	public void Start()
 	{
 		float num = Screen.width * 0.1f;
@@ -35,10 +30,6 @@ public class guiTextScale2 : MonoBehaviour
 	}
 
 	public void Update()
-	{
-	}
-
-	public void Main()
 	{
 	}
 }

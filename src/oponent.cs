@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using Boo.Lang;
 
 /// <summary>
 /// Aim values are picked once at Start from ranges stored in PlayerPrefs; Random.Range on floats
@@ -21,10 +20,6 @@ public class oponent : MonoBehaviour
 
 	public float minBoard;
 
-	public oponent()
-	{
-	}
-
 	public void Start()
 	{
 		minArrow = PlayerPrefs.GetFloat("minArrow");
@@ -39,10 +34,6 @@ public class oponent : MonoBehaviour
 	}
 
 	public void Update()
-	{
-	}
-
-	public void Main()
 	{
 	}
 }

@@ -1,4 +1,0 @@
-// Stand-in for the Boo.Lang library: the scripts only name the namespace.
-namespace Boo.Lang
-{
-}
