@@ -121,7 +121,7 @@ hookRot.sidewaysFriction = f;
 	// Aiming and release work only before the ball touches the floor.
 	if(move == false)
 	foreach(Touch touch in touches) {
-		if(touch.phase == TouchPhase.Moved && thumb.HitTest((Vector3)touch.position))
+		if(touch.phase == TouchPhase.Moved && thumb.HitTest(touch.position))
 		{
 	if(lontar == a)
 	{
@@ -139,7 +139,7 @@ hookRot.sidewaysFriction = f;
 	
 	}
          
-        else if( touch.phase == TouchPhase.Ended && this.thumb.HitTest((Vector3)touch.position)) 
+        else if( touch.phase == TouchPhase.Ended && this.thumb.HitTest(touch.position)) 
            {
                // Release hands the ball to physics and pushes it toward the target, scaled by
                // depan.
@@ -160,7 +160,7 @@ hookRot.sidewaysFriction = f;
                } 
                if(touch.phase == TouchPhase.Moved)
                
-		if(leftt.HitTest((Vector3)touch.position))
+		if(leftt.HitTest(touch.position))
 			{
 		
 			// Each moved touch on an arrow shifts the start position 0.1, stopping once past
@@ -170,7 +170,7 @@ hookRot.sidewaysFriction = f;
   }      
           if(touch.phase == TouchPhase.Moved)
                
-             	if(rightt.HitTest((Vector3)touch.position))
+             	if(rightt.HitTest(touch.position))
 			{
 		
 			if(pos > -1.78f)

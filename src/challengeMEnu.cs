@@ -16,7 +16,7 @@ public class challengeMEnu : MonoBehaviour {
 	/// </summary>
 	public virtual void Update () {
 		val = scro.value;
-		challe[((int)val)].active = true;
+		challe[(int)val].active = true;
 		for (var a = 0; a < 6; a++) {
 			// Compares as float, so a fractional slider value would hide all six, including the
 			// one just shown.

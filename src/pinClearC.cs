@@ -131,7 +131,7 @@ public class pinClearC : MonoBehaviour
         {
             // Records how many pins were standing before this throw, so OnTriggerExit can subtract
             // what is left.
-            numOfPin[ballCall] = ((Array)pinn).Length;
+            numOfPin[ballCall] = pinn.Length;
             wipe = true;
             BlockerStage = 1;
             
@@ -173,7 +173,7 @@ public class pinClearC : MonoBehaviour
             {
                 // Pins knocked down equal the count before the throw minus the count still tagged
                 // "pin"; for example, 10 - 3 = 7.
-                scoreNum[ballCall-1] = numOfPin[ballCall-1] - ((Array)pinn).Length;
+                scoreNum[ballCall-1] = numOfPin[ballCall-1] - pinn.Length;
                 PlayerPrefs.SetInt("myScore", scoreNum[ballCall-1]);
                 
             }
@@ -189,7 +189,7 @@ public class pinClearC : MonoBehaviour
                      scoreUI[ballCall-1].text = "/";
 					PlayerPrefs.SetString("score", "/");
                 }
-            else if(scoreNum[ballCall-1] == 0 && (((Array)pinn).Length) != 0)
+            else if(scoreNum[ballCall-1] == 0 && pinn.Length != 0)
                 	{
                         scoreUI[ballCall-1].text = "-";
 						PlayerPrefs.SetString("score", "none");
@@ -223,7 +223,7 @@ public class pinClearC : MonoBehaviour
 
             // A first-throw strike skips the second throw: the empty slot is stepped over and
             // ThrowState jumps to 2 so a new rack is spawned.
-            if (((Array)pinn).Length == 0 && ThrowState == 1)
+            if (pinn.Length == 0 && ThrowState == 1)
             {
                 ThrowState = 2;
                 ballCall++;
