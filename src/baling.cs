@@ -62,7 +62,6 @@ public class baling : MonoBehaviour {
 }
 	
 	void Update (){
-	var a = true;
 	Speed = gameObject.rigidbody.velocity.magnitude;
 	
 	// Below speed 2.5 (magnitude × 2 < 5) once on the floor, the wheel gets -5 torque and full
@@ -72,10 +71,9 @@ public class baling : MonoBehaviour {
 	hookRot.enabled = true;
 	hookRot.motorTorque = -5;
 	
-	var z = 1;
-var fc = hookRot.sidewaysFriction;
-fc.stiffness = z;
-hookRot.sidewaysFriction = fc;
+var friction = hookRot.sidewaysFriction;
+friction.stiffness = 1;
+hookRot.sidewaysFriction = friction;
 }	
 	
 	
@@ -89,18 +87,16 @@ hookRot.sidewaysFriction = fc;
 		
 	if(force == 0)
 	{
-	var y = 0;
-var fr = hookRot.sidewaysFriction;
-fr.stiffness = y;
-hookRot.sidewaysFriction = fr;
+var friction = hookRot.sidewaysFriction;
+friction.stiffness = 0;
+hookRot.sidewaysFriction = friction;
 }
 	else
 	{
 	// Grip scales with the ball: hookForce 9 gives stiffness 0.009.
-	var h = hookForce / 1000;
-var fg = hookRot.sidewaysFriction;
-fg.stiffness = h;
-hookRot.sidewaysFriction = fg;
+var friction = hookRot.sidewaysFriction;
+friction.stiffness = hookForce / 1000;
+hookRot.sidewaysFriction = friction;
 }
 	
 	curve = transform.localEulerAngles.y;
@@ -110,10 +106,9 @@ hookRot.sidewaysFriction = fg;
 		hookRot.motorTorque = hookForce * Time.deltaTime;
 	else
 	{
-	var j = 0;
-var f = hookRot.sidewaysFriction;
-f.stiffness = j;
-hookRot.sidewaysFriction = f;
+var friction = hookRot.sidewaysFriction;
+friction.stiffness = 0;
+hookRot.sidewaysFriction = friction;
 }
 
 	var touches = Input.touches;
@@ -123,7 +118,7 @@ hookRot.sidewaysFriction = f;
 	foreach(Touch touch in touches) {
 		if(touch.phase == TouchPhase.Moved && thumb.HitTest(touch.position))
 		{
-	if(lontar == a)
+	if(lontar)
 	{
 	  Vector3 angles = transform.localEulerAngles;
 	  // Tilt x maps to yaw, so x = 0.5 turns the ball 22.5 degrees.
@@ -181,7 +176,7 @@ hookRot.sidewaysFriction = f;
  	ReverseInput = ReverseInput * -1;
 	depan = depan * -1;
 	//	movement code here
-if(timbai == a)
+if(timbai)
 {
 Vector3 ballPos = transform.position;
 ballPos.x = pos;

@@ -9,9 +9,8 @@ public class camTRigger : MonoBehaviour {
 }
 	
 	void  Update (){
-	var a = true;
 	// frame mirrors whether cam is active, every frame.
-	if(cam.active == a)
+	if(cam.active)
 	frame.active = true;
 	else
 	frame.active = false;

@@ -8,44 +8,29 @@ public class oilPatern : MonoBehaviour {
 	/// </summary>
 	public virtual void Start () {
 		if (PlayerPrefs.GetString("oiling") == ("cheetah")) {
-			var depth = 1;
-			{
-				var scale = transform.localScale;
-				scale.z = depth;
-				this.transform.localScale = scale;
-			}
+			var scale = transform.localScale;
+			scale.z = 1;
+			this.transform.localScale = scale;
 		}
 		else if (PlayerPrefs.GetString("oiling") == ("tedung")) {
-			var depth = 0.97f;
-			{
-				var scale = transform.localScale;
-				scale.z = depth;
-				this.transform.localScale = scale;
-			}
+			var scale = transform.localScale;
+			scale.z = 0.97f;
+			this.transform.localScale = scale;
 		}
 		else if (PlayerPrefs.GetString("oiling") == ("sesumpah")) {
-			var depth = 0.85f;
-			{
-				var scale = transform.localScale;
-				scale.z = depth;
-				this.transform.localScale = scale;
-			}
+			var scale = transform.localScale;
+			scale.z = 0.85f;
+			this.transform.localScale = scale;
 		}
 		else if (PlayerPrefs.GetString("oiling") == ("kala")) {
-			var depth = 0.74f;
-			{
-				var scale = transform.localScale;
-				scale.z = depth;
-				this.transform.localScale = scale;
-			}
+			var scale = transform.localScale;
+			scale.z = 0.74f;
+			this.transform.localScale = scale;
 		}
 		else if (PlayerPrefs.GetString("oiling") == ("jerung")) {
-			var depth = 0.61f;
-			{
-				var scale = transform.localScale;
-				scale.z = depth;
-				this.transform.localScale = scale;
-			}
+			var scale = transform.localScale;
+			scale.z = 0.61f;
+			this.transform.localScale = scale;
 		}
 	}
 

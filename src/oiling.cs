@@ -12,8 +12,7 @@ public class oiling : MonoBehaviour {
 	/// off together.
 	/// </summary>
 	public virtual void Update () {
-		var a = true;
-		if (gameObject.active == a) {
+		if (gameObject.active) {
 			halang.active = true;
 		}
 	}
