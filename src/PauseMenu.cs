@@ -5,7 +5,6 @@ public class PauseMenu : MonoBehaviour {
 	public GameObject[] panelPause;
 	
 	public virtual void Start () {
-		;
 	}
 
 	/// <summary>

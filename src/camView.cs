@@ -47,7 +47,7 @@ public class camView : MonoBehaviour {
 		}
 		// Only while the "baling" preference reads "belom" is the camera held to the fixed
 		// onX/onY/onZ rotation and slid sideways to follow the ball's x.
-		if (PlayerPrefs.GetString("baling") == ("belom")) {
+		if (PlayerPrefs.GetString("baling") == "belom") {
 			{
 				// These write raw quaternion components, not Euler angles, so onX, onY and onZ
 				// must be quaternion values; three separate writes leave the w component
@@ -94,7 +94,6 @@ public class camView : MonoBehaviour {
 	}
 
 	public virtual void keluar () {
-		Application.Quit()
-		;
+		Application.Quit();
 	}
 }

@@ -40,7 +40,7 @@ public class camViewMenu : MonoBehaviour {
 		if (ball == null) {
 			ball = GameObject.FindGameObjectWithTag("Player");
 		}
-		if (PlayerPrefs.GetString("baling") == ("belom")) {
+		if (PlayerPrefs.GetString("baling") == "belom") {
 			{
 				// Raw quaternion components are written, so onX, onY and onZ are quaternion
 				// values, not degrees.
@@ -65,7 +65,7 @@ public class camViewMenu : MonoBehaviour {
 				this.transform.position = position;
 			}
 		}
-		else if (PlayerPrefs.GetString("baling") == ("b")) {
+		else if (PlayerPrefs.GetString("baling") == "b") {
 			jarak = Vector3.Distance(transform.position, ball.transform.position);
 			this.transform.LookAt(ball.transform);
 		}
@@ -86,7 +86,6 @@ public class camViewMenu : MonoBehaviour {
 	}
 
 	public virtual void keluar () {
-		Application.Quit()
-		;
+		Application.Quit();
 	}
 }

@@ -7,7 +7,6 @@ public class challengeMEnu : MonoBehaviour {
 	public GameObject[] challe;
 	
 	public virtual void Start () {
-		;
 	}
 
 	/// <summary>

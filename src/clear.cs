@@ -3,18 +3,15 @@ using UnityEngine; using System.Collections;using System;
 public class clear : MonoBehaviour {
 	
 	public virtual void Start () {
-		;
 	}
 
 	public virtual void Update () {
-		;
 	}
 
 	/// <summary>
 	/// Any object that collides with this one is destroyed, whatever its tag.
 	/// </summary>
 	public virtual void OnCollisionEnter (Collision other) {
-		Destroy(other.gameObject)
-		;
+		Destroy(other.gameObject);
 	}
 }

@@ -5,7 +5,6 @@ public class forGuitext : MonoBehaviour {
 	
 
 	public virtual void Start () {
-		;
 	}
 
 	public virtual void Update () {

@@ -34,7 +34,7 @@ public class menuScript : MonoBehaviour {
 		see = 1;
 		// Buttons 0 to 3 are the main menu; 4 to 9 are mode controls toggled per view.
 		for (var a = 0; a < 4; a++) menuButton[a].active = false;
-		dialogBox[0].text = ("PRACTICE MODE");
+		dialogBox[0].text = "PRACTICE MODE";
 		menuButton[6].active = true;
 		menuButton[4].active = true;
 		menuButton[7].active = true;
@@ -45,7 +45,7 @@ public class menuScript : MonoBehaviour {
 	public virtual void toChallenge () {
 		see = 1;
 		for (var a = 0; a < 4; a++) menuButton[a].active = false;
-		dialogBox[0].text = ("CHALLENGE MODE");
+		dialogBox[0].text = "CHALLENGE MODE";
 		menuButton[6].active = true;
 		menuButton[5].active = true;
 		menuButton[7].active = true;
@@ -91,7 +91,6 @@ public class menuScript : MonoBehaviour {
 	}
 
 	public virtual void QuitGame () {
-		Application.Quit()
-		;
+		Application.Quit();
 	}
 }

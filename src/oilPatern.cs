@@ -7,27 +7,27 @@ public class oilPatern : MonoBehaviour {
 	/// 0.85, kala 0.74, jerung 0.61. Any other value, or none, keeps the scene scale.
 	/// </summary>
 	public virtual void Start () {
-		if (PlayerPrefs.GetString("oiling") == ("cheetah")) {
+		if (PlayerPrefs.GetString("oiling") == "cheetah") {
 			var scale = transform.localScale;
 			scale.z = 1;
 			this.transform.localScale = scale;
 		}
-		else if (PlayerPrefs.GetString("oiling") == ("tedung")) {
+		else if (PlayerPrefs.GetString("oiling") == "tedung") {
 			var scale = transform.localScale;
 			scale.z = 0.97f;
 			this.transform.localScale = scale;
 		}
-		else if (PlayerPrefs.GetString("oiling") == ("sesumpah")) {
+		else if (PlayerPrefs.GetString("oiling") == "sesumpah") {
 			var scale = transform.localScale;
 			scale.z = 0.85f;
 			this.transform.localScale = scale;
 		}
-		else if (PlayerPrefs.GetString("oiling") == ("kala")) {
+		else if (PlayerPrefs.GetString("oiling") == "kala") {
 			var scale = transform.localScale;
 			scale.z = 0.74f;
 			this.transform.localScale = scale;
 		}
-		else if (PlayerPrefs.GetString("oiling") == ("jerung")) {
+		else if (PlayerPrefs.GetString("oiling") == "jerung") {
 			var scale = transform.localScale;
 			scale.z = 0.61f;
 			this.transform.localScale = scale;
@@ -35,6 +35,5 @@ public class oilPatern : MonoBehaviour {
 	}
 
 	public virtual void Update () {
-		;
 	}
 }

@@ -4,7 +4,6 @@ public class oiling : MonoBehaviour {
 	public GameObject halang;
 	
 	public virtual void Start () {
-		;
 	}
 
 	/// <summary>
