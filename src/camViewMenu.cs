@@ -10,7 +10,7 @@ public class camViewMenu : MonoBehaviour {
 	public float onZ;
 	public GameObject[] bola;
 	public GameObject tv;
-	public bool tgkBola;
+	public bool IsBallSeen;
 	public GUITexture thumb;
 	public GUITexture leftt;
 	public GUITexture rightt;
@@ -73,13 +73,13 @@ public class camViewMenu : MonoBehaviour {
 
 	public virtual void seeBall () {
 		PlayerPrefs.SetInt("button", 1);
-		tgkBola = true;
+		IsBallSeen = true;
 	}
 
 	public virtual void startBall () {
 		PlayerPrefs.SetInt("button", 2);
 		mula = true;
-		tgkBola = false;
+		IsBallSeen = false;
 		leftt.gameObject.guiTexture.enabled = true;
 		rightt.gameObject.guiTexture.enabled = true;
 		this.thumb.gameObject.guiTexture.enabled = true;

@@ -21,7 +21,7 @@ public class pinClearC : MonoBehaviour
 
     public GameObject MainCameraObject;
 
-    public GameObject[] pinn;
+    public GameObject[] standingPins;
 
     public int game;
     public GUIText[] gameplay;
@@ -51,7 +51,7 @@ public class pinClearC : MonoBehaviour
 
 	public Image progressBar;
 	public GameObject GameOverPanel;
-	public float ayam;
+	public float experience;
 
 	public Camera came;
 
@@ -120,18 +120,18 @@ public class pinClearC : MonoBehaviour
         {
             // The pin count is refreshed only while the grabber is retracted, so pins swept away
             // during collect are not counted until it returns.
-            pinn = GameObject.FindGameObjectsWithTag("pin");
+            standingPins = GameObject.FindGameObjectsWithTag("pin");
             grab.transform.position = Vector3.MoveTowards(grab.transform.position, GrabStartPoint.position, 5 * Time.deltaTime);
         }
     }
 
-    void OnTriggerEnter(Collider ball)
+    void OnTriggerEnter(Collider other)
     {
-        if (ball.gameObject.tag == "Player")
+        if (other.gameObject.tag == "Player")
         {
             // Records how many pins were standing before this throw, so OnTriggerExit can subtract
             // what is left.
-            numOfPin[ballCall] = pinn.Length;
+            numOfPin[ballCall] = standingPins.Length;
             wipe = true;
             BlockerStage = 1;
             
@@ -145,9 +145,9 @@ public class pinClearC : MonoBehaviour
     }
 
 
-    IEnumerator OnTriggerExit(Collider boll)
+    IEnumerator OnTriggerExit(Collider other)
     {
-        if (boll.gameObject.tag == "Player")
+        if (other.gameObject.tag == "Player")
         {
             // ballCall is raised first, so this throw's results are stored at ballCall - 1.
             ballCall++;
@@ -173,7 +173,7 @@ public class pinClearC : MonoBehaviour
             {
                 // Pins knocked down equal the count before the throw minus the count still tagged
                 // "pin"; for example, 10 - 3 = 7.
-                scoreNum[ballCall-1] = numOfPin[ballCall-1] - pinn.Length;
+                scoreNum[ballCall-1] = numOfPin[ballCall-1] - standingPins.Length;
                 PlayerPrefs.SetInt("myScore", scoreNum[ballCall-1]);
                 
             }
@@ -189,7 +189,7 @@ public class pinClearC : MonoBehaviour
                      scoreUI[ballCall-1].text = "/";
 					PlayerPrefs.SetString("score", "/");
                 }
-            else if(scoreNum[ballCall-1] == 0 && pinn.Length != 0)
+            else if(scoreNum[ballCall-1] == 0 && standingPins.Length != 0)
                 	{
                         scoreUI[ballCall-1].text = "-";
 						PlayerPrefs.SetString("score", "none");
@@ -223,7 +223,7 @@ public class pinClearC : MonoBehaviour
 
             // A first-throw strike skips the second throw: the empty slot is stepped over and
             // ThrowState jumps to 2 so a new rack is spawned.
-            if (pinn.Length == 0 && ThrowState == 1)
+            if (standingPins.Length == 0 && ThrowState == 1)
             {
                 ThrowState = 2;
                 ballCall++;
@@ -280,12 +280,12 @@ public class pinClearC : MonoBehaviour
                     // Each throw adds its pins plus 2 to experience; the bar fills as exp / 300,
                     // capped at full width (for example, 150 exp fills half).
                     PlayerPrefs.SetInt("exp", PlayerPrefs.GetInt("exp") + scoreNum[i] + 2);
-                    ayam = PlayerPrefs.GetInt("exp");
+                    experience = PlayerPrefs.GetInt("exp");
                     Vector3 barScale = progressBar.rectTransform.localScale;
-                    if(ayam/300 > 1)
+                    if(experience/300 > 1)
                         barScale.x = 1;
                     else
-                        barScale.x = ayam/300;
+                        barScale.x = experience/300;
                     progressBar.rectTransform.localScale = barScale;
                     // Short delays animate the bar one throw at a time.
                     yield return new WaitForSeconds(0.05f);
@@ -302,12 +302,12 @@ public class pinClearC : MonoBehaviour
                 for(int i = 0; i < scoreNum.Length; i++)
                 {
                     PlayerPrefs.SetInt("exp", PlayerPrefs.GetInt("exp") + scoreNum[i] + 2);
-                    ayam = PlayerPrefs.GetInt("exp");
+                    experience = PlayerPrefs.GetInt("exp");
                     Vector3 barScale = progressBar.rectTransform.localScale;
-                    if(ayam/300 > 1)
+                    if(experience/300 > 1)
                         barScale.x = 1;
                     else
-                        barScale.x = ayam/300;
+                        barScale.x = experience/300;
                     progressBar.rectTransform.localScale = barScale;
                     yield return new WaitForSeconds(0.05f);
                 }
@@ -323,12 +323,12 @@ public class pinClearC : MonoBehaviour
                 for(int i = 0; i < scoreNum.Length; i++)
                 {
                     PlayerPrefs.SetInt("exp", PlayerPrefs.GetInt("exp") + scoreNum[i] + 2);
-                    ayam = PlayerPrefs.GetInt("exp");
+                    experience = PlayerPrefs.GetInt("exp");
                     Vector3 barScale = progressBar.rectTransform.localScale;
-                    if(ayam/300 > 1)
+                    if(experience/300 > 1)
                         barScale.x = 1;
                     else
-                        barScale.x = ayam/300;
+                        barScale.x = experience/300;
                     progressBar.rectTransform.localScale = barScale;
                     yield return new WaitForSeconds(0.05f);
                 }
