@@ -18,7 +18,7 @@ public class baling : MonoBehaviour {
 	public float curve;
 	public float hookAmount;
  	public  float hookForce;
- 	public object accelerate;
+ 	public int accelerate;
 	public Material[] mat;
 	public Transform body;
 	public bool HOOK;
@@ -145,7 +145,7 @@ hookRot.sidewaysFriction = friction;
            {
               // accel raises this flag every 0.4 s; a negative depan is doubled once, then the
               // flag clears.
-              if(object.Equals(accelerate, 1))
+              if(accelerate == 1)
                {
                depan = depan + depan;
                accelerate = 0;
