@@ -127,7 +127,7 @@ hookRot.sidewaysFriction = friction;
 	  hookAmount = Input.acceleration.x;
 	   timbai = false;
 	   // With force 1000, a z tilt of -0.5 gives depan 500.
-	   depan = (Input.acceleration.z) * -force;
+	   depan = Input.acceleration.z * -force;
 	   ReverseInput = Input.acceleration.z;
 	   side = transform.rotation.y * -1000;
   }
