@@ -140,7 +140,7 @@ hookRot.sidewaysFriction = friction;
                // depan.
                gameObject.rigidbody.isKinematic = false;  
              if(depan >= 0)
-              rigidbody.AddForce((target.position - transform.position) * (depan));
+              rigidbody.AddForce((target.position - transform.position) * depan);
            else
            {
               // accel raises this flag every 0.4 s; a negative depan is doubled once, then the
@@ -150,7 +150,7 @@ hookRot.sidewaysFriction = friction;
                depan = depan + depan;
                accelerate = 0;
              }
-               rigidbody.AddForce((target.position - transform.position) * (-depan));
+               rigidbody.AddForce((target.position - transform.position) * -depan);
            }
                } 
                if(touch.phase == TouchPhase.Moved)
